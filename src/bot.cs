@@ -327,7 +327,7 @@ namespace MARY
 
             // Split the sentence into words
             string linbuf = input.ToLower();
-            char[] delims = {' '};
+            char[] delims = { ' ', '.', ',', '!', '?' };
             inputWords = linbuf.Split( delims );
 
             // Process the Words
@@ -415,6 +415,7 @@ namespace MARY
                     else if( tempUndifObj.Length == 0 )
                         tempUndifObj = word;
                 }
+                else if( ( tempPOS & 4096 ) > 0 ) tempUndifNoun = word;
             }
             if( tempUndifSubj.Length > 0 && tempUndifVerb.Length > 0 && tempUndifObj.Length > 0 )
                 tempIsSVO = true;
