@@ -311,7 +311,6 @@ namespace MARY
             string tempUndifObj = "";
             int[] tempTopicCount = new int[16];
             int j;
-            int tempActionAdj;
             int tempTheWord;
             int tempPOS;
             bool tempSubjGroup;
@@ -320,7 +319,6 @@ namespace MARY
             int z;
 
             j = tempTopicCount.Length - 1;
-            tempActionAdj = 0;
             tempTheWord = 0;
             tempSubjGroup = false;
             tempIsSVO = false;
